@@ -638,6 +638,8 @@ namespace DiscountParking
 
             Log.StopLog();
 
+            // Application.Exit 이 다시 FormClosing 을 부르므로 (Mono) 종료 처리는 한 번만
+            this.FormClosing -= frmMain_FormClosing;
             Application.Exit();
         }
 

@@ -150,7 +150,7 @@ namespace DiscountParking.Popup
                             {
                                 // DateTime values are written as fixed "yyyy-MM-dd HH:mm:ss" text,
                                 // so the sheet does not depend on the machine's date format.
-                                if (cell.ValueType == typeof(DateTime))
+                                if (cell.Value is DateTime)
                                 {
                                     workSheet.Cells[rowIndex, colIndex] = new Cell(((DateTime)cell.Value).ToString("yyyy-MM-dd HH:mm:ss"));
                                 }

@@ -48,6 +48,15 @@ namespace RemoteDiscountLib.Lib
             }
         }
 
+        // 잠금 안에서 부릅니다: 조건에 맞는 첫 행 (없으면 null), 바꿀 수 있는 원본 행
+        private static DataRow Find(string name, Func<DataRow, bool> match)
+        {
+            foreach (DataRow row in _Data.Tables[name].Rows)
+                if (match(row))
+                    return row;
+            return null;
+        }
+
         private static bool InDays(object date, DateTime from, DateTime to)
         {
             return ((DateTime)date).Date >= from.Date && ((DateTime)date).Date <= to.Date;
@@ -70,15 +79,12 @@ namespace RemoteDiscountLib.Lib
         {
             lock (_Lock)
             {
-                foreach (DataRow row in _Data.Tables["Company"].Rows)
-                {
-                    if ((string)row["colCode"] == code && (string)row["colPassword"] == oldPassword)
-                    {
-                        row["colPassword"] = newPassword;
-                        return true;
-                    }
-                }
-                return false;
+                DataRow row = Find("Company", r => (string)r["colCode"] == code && (string)r["colPassword"] == oldPassword);
+                if (row == null)
+                    return false;
+
+                row["colPassword"] = newPassword;
+                return true;
             }
         }
         #endregion
@@ -93,8 +99,8 @@ namespace RemoteDiscountLib.Lib
         {
             lock (_Lock)
             {
-                if (Select("Entrance", r => (string)r["colKey0"] == key0 && (string)r["colKey1"] == key1 && (string)r["colInTime"] == entryTime && (string)r["colCarNum"] == carNum, "colCarNum").Rows.Count == 0
-                    || Select("DiscountKind", r => (string)r["colCode"] == code && (string)r["colDiscountCode"] == discountCode, "colCode").Rows.Count == 0)
+                if (Find("Entrance", r => (string)r["colKey0"] == key0 && (string)r["colKey1"] == key1 && (string)r["colInTime"] == entryTime && (string)r["colCarNum"] == carNum) == null
+                    || Find("DiscountKind", r => (string)r["colCode"] == code && (string)r["colDiscountCode"] == discountCode) == null)
                     return false;
 
                 _Data.Tables["Discount"].Rows.Add(DateTime.Now, carNum, entryTime, discountName, departName, code, discountCode, key0, key1);
@@ -118,7 +124,7 @@ namespace RemoteDiscountLib.Lib
         {
             lock (_Lock)
             {
-                if (RequestSeasonInfo(carNum).Rows.Count > 0)
+                if (Find("Season", r => (string)r["colCarNum"] == carNum) != null)
                     return false;
 
                 _Data.Tables["Season"].Rows.Add(carNum, group, permit, usetime, name, phone, start, end, memo);
@@ -131,18 +137,15 @@ namespace RemoteDiscountLib.Lib
         {
             lock (_Lock)
             {
-                foreach (DataRow row in _Data.Tables["Season"].Rows)
-                {
-                    if ((string)row["colCarNum"] == carNum)
-                    {
-                        row["colCardValidStartDate"] = start;
-                        row["colCardValidEndDate"] = end;
-                        row["colMemo"] = memo;
-                        AddSeasonRegist(carNum, regiDate, start, end, memo);
-                        return true;
-                    }
-                }
-                return false;
+                DataRow row = Find("Season", r => (string)r["colCarNum"] == carNum);
+                if (row == null)
+                    return false;
+
+                row["colCardValidStartDate"] = start;
+                row["colCardValidEndDate"] = end;
+                row["colMemo"] = memo;
+                AddSeasonRegist(carNum, regiDate, start, end, memo);
+                return true;
             }
         }
 

@@ -36,7 +36,7 @@ namespace DiscountParking.Tests
         }
 
         /// <summary>
-        /// 업체코드를 config.xml 에 쓰고, 프로그램처럼 frmMain 을 띄워 시작 처리(로그인 창 포함)를 거칩니다.
+        /// 업체코드를 config.xml 에 쓰고 Open 합니다. Open: 프로그램처럼 frmMain 을 띄워 시작 처리(로그인 창 포함)를 거칩니다.
         /// </summary>
         private static frmMain Start(string code)
         {
@@ -45,7 +45,11 @@ namespace DiscountParking.Tests
             config.Port = Port;
             using (StreamWriter writer = new StreamWriter(ConfigFile))
                 new XmlSerializer(typeof(ConfigDataClient)).Serialize(writer, config);
+            return Open();
+        }
 
+        private static frmMain Open()
+        {
             frmMain main = new frmMain();
             main.Show();
             Call(main, "timer_Start_Tick", null, EventArgs.Empty);
@@ -71,9 +75,7 @@ namespace DiscountParking.Tests
                 File.Delete(ConfigFile);
                 using (Driver driver = new Driver())
                 {
-                    frmMain main = new frmMain();
-                    main.Show();
-                    Call(main, "timer_Start_Tick", null, EventArgs.Empty);
+                    frmMain main = Open();
 
                     Assert.Equal(new[] { "프로그램을 종료합니다." }, driver.Messages);
                     Assert.False(Field<Timer>(main, "timer_Connection").Enabled);

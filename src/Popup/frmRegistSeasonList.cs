@@ -97,6 +97,7 @@ namespace DiscountParking.Popup
                 {
                     ExportExcel(name, saveFileDialog.FileName, dgDataGrid);
                 }
+                saveFileDialog.Dispose();
             }
             else
             {
@@ -145,7 +146,7 @@ namespace DiscountParking.Popup
                         {
                             // Empty values leave the cell unset, but colIndex still advances so
                             // later values keep their column. A null Value would throw here, and
-                            // the outer handlers rethrow it to the caller.
+                            // the outer handler reports it in a message box.
                             if (!cell.Value.ToString().Equals(""))
                             {
                                 // DateTime values are written as fixed "yyyy-MM-dd HH:mm:ss" text,
@@ -197,7 +198,7 @@ namespace DiscountParking.Popup
             }
             catch (Exception errException)
             {
-                throw errException;
+                MessageBox.Show("엑셀 저장 중 오류가 발생했습니다. : " + errException.Message);
             }
         }
     }

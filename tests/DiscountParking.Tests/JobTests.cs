@@ -284,17 +284,21 @@ namespace DiscountParking.Tests
             new RemoteParking().RequestSeasonRegist("90마5678", "2", "1", "24", DateTime.Now, DateTime.Today, DateTime.Today.AddDays(9), "이영희", "010-2222-3333", "원격등록, 관리사무소");
             new RemoteParking().RequestSeasonRegist("78라1234", "3", "1", "12", DateTime.Now, DateTime.Today, DateTime.Today.AddDays(9), "박철수", "010-4444-5555", "원격등록, 한빛상사");
             string path = Path.Combine(Path.GetTempPath(), "기간권등록내역.xls");
+            string locked = Path.Combine(Path.GetTempPath(), "기간권등록내역(열림).xls");
             RunUi(() =>
             {
                 Driver driver = new Driver().Login("1111").On<frmRegistSeasonList>(f =>
                 {
                     Call(f, "button_Search2_Click", null, EventArgs.Empty);
                     Call(f, "ExportExcel", "기간권등록내역", path, Field<DataGridView>(f, "dataGridView_List2"));
+                    using (File.Open(locked, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                        Call(f, "ExportExcel", "기간권등록내역", locked, Field<DataGridView>(f, "dataGridView_List2"));
                 });
                 using (driver)
                 {
                     frmMain main = Start("1001");
                     Call(main, "기간권등록내역조회ToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.StartsWith("엑셀 저장 중 오류가 발생했습니다.", Assert.Single(driver.Messages));
                     main.Dispose();
                 }
             });

@@ -96,7 +96,9 @@ namespace DiscountParking
             _Login.LoginRequested += Login_Requested;
             if (_Login.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
-                MessageBox.Show(this, "프로그램을 종료합니다.");
+                // 로그인 처리기가 이미 ExitProgram 으로 닫았으면 (서버 오류) 안내도 그쪽에서 했습니다.
+                if (!this.IsDisposed)
+                    MessageBox.Show(this, "프로그램을 종료합니다.");
                 Application.Exit();
                 return;
             }
@@ -351,13 +353,27 @@ namespace DiscountParking
                 Log.WriteLog("클라이언트 기능 획득 또는 할인, 할인그룹, 허용시간 정보 획득 실패 " + ex.ToString());
             }
 
-            result = _RemoteObject.RequestDiscountList(_Config.Code);
+            try
+            {
+                result = _RemoteObject.RequestDiscountList(_Config.Code);
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLog("할인가능 리스트 수신 실패 : " + ex.ToString());
+                MessageBox.Show(this, "할인가능 리스트를 받지 못했습니다. 프로그램을 종료합니다.", "알림");
+                _Login.Fail();
+                ExitProgram();
+                return;
+            }
 
             _ListDiscountInfos.Clear();
-            foreach (DataRow row in result.Rows)
+            if (result != null)
             {
-                _DepartName = row[1].ToString();
-                _ListDiscountInfos.Add(new DiscountInfo(row[2].ToString(), row[3].ToString()));
+                foreach (DataRow row in result.Rows)
+                {
+                    _DepartName = row[1].ToString();
+                    _ListDiscountInfos.Add(new DiscountInfo(row[2].ToString(), row[3].ToString()));
+                }
             }
 
             _Login.Success();

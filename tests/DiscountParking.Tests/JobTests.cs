@@ -101,6 +101,23 @@ namespace DiscountParking.Tests
             });
         }
 
+        [Fact]
+        public void Login_EndsWithAMessageWhenTheDiscountListFails()
+        {
+            // 로그인은 되고 할인가능 리스트 요청만 서버에서 실패하도록, 대역 서버의 DiscountKind 표를 뺍니다.
+            ((System.Data.DataSet)typeof(RemoteParking).GetField("_Data", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Tables.Remove("DiscountKind");
+            RunUi(() =>
+            {
+                using (Driver driver = new Driver().Login("1111"))
+                {
+                    frmMain main = Start("1001");
+
+                    Assert.Equal(new[] { "할인가능 리스트를 받지 못했습니다. 프로그램을 종료합니다." }, driver.Messages);
+                    Assert.True(main.IsDisposed);
+                }
+            });
+        }
+
         [Theory]
         [InlineData("1001", "1111", true, true)]
         [InlineData("1002", "2222", false, true)]

@@ -112,15 +112,18 @@ namespace DiscountParking
 
             try
             {
-                Ping myping = new Ping();
-                PingReply reply = myping.Send(_Config.ParkIP);
-                if (reply.Status == IPStatus.Success)
-                    toolStripStatusLabel_Status.Text = "원격할인 서버 Ping 연결 테스트 성공";
-                else
-                    toolStripStatusLabel_Status.Text = "OSC 연계 서버 Ping 연결 테스트 실패";
+                using (Ping myping = new Ping())
+                {
+                    PingReply reply = myping.Send(_Config.ParkIP);
+                    if (reply.Status == IPStatus.Success)
+                        toolStripStatusLabel_Status.Text = "원격할인 서버 Ping 연결 테스트 성공";
+                    else
+                        toolStripStatusLabel_Status.Text = "OSC 연계 서버 Ping 연결 테스트 실패";
+                }
             }
             catch (System.Exception ex)
             {
+                toolStripStatusLabel_Status.Text = "OSC 연계 서버 Ping 연결 테스트 실패";
                 Console.WriteLine(ex.ToString());
             }
             finally

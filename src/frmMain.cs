@@ -666,12 +666,10 @@ namespace DiscountParking
         private RemoteDiscountLib.Lib.ConfigDataClient ReadConfig(string filename)
         {
             XmlSerializer xmlS = new XmlSerializer(typeof(RemoteDiscountLib.Lib.ConfigDataClient));
-            System.IO.StreamReader str = new System.IO.StreamReader(filename);
-
-            RemoteDiscountLib.Lib.ConfigDataClient temp = (RemoteDiscountLib.Lib.ConfigDataClient)xmlS.Deserialize(str);
-            str.Close();
-
-            return temp;
+            using (System.IO.StreamReader str = new System.IO.StreamReader(filename))
+            {
+                return (RemoteDiscountLib.Lib.ConfigDataClient)xmlS.Deserialize(str);
+            }
         }
 
         private void WriteConfig(string filename, RemoteDiscountLib.Lib.ConfigDataClient config)

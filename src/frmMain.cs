@@ -145,8 +145,7 @@ namespace DiscountParking
             {
                 fInfo = new System.IO.FileInfo(file);
 
-                DateTime t = fInfo.CreationTime;
-                compareday = t.AddDays(10).CompareTo(DateTime.Now);
+                compareday = fInfo.CreationTime.AddDays(10).CompareTo(DateTime.Now);
 
                 if (compareday < 0)
                 {
@@ -179,12 +178,12 @@ namespace DiscountParking
                 button_Search.Enabled = false;
 
                 _RemoteObject = (RemoteParking)Activator.GetObject(typeof(RemoteParking), "tcp://" + _Config.ParkIP + ":" + _Config.Port + "/RemoteDiscount");
-                DataTable temp = null;
+                DataTable result = null;
 
                 try
                 {
                     Log.WriteLog("입차정보 요청 : " + textBox_CarNum.Text.Trim());
-                    temp = _RemoteObject.GetEntranceInfo(_Config.Code, textBox_CarNum.Text.Trim());
+                    result = _RemoteObject.GetEntranceInfo(_Config.Code, textBox_CarNum.Text.Trim());
                 }
                 catch (SocketException SckEx)
                 {
@@ -203,15 +202,15 @@ namespace DiscountParking
                     button_Search.Enabled = true;
                 }
 
-                Log.WriteLog("입차정보 요청 결과 : " + temp.Rows.Count.ToString() + " 건 수신");
+                Log.WriteLog("입차정보 요청 결과 : " + result.Rows.Count.ToString() + " 건 수신");
 
-                if (temp.Rows.Count == 0)
+                if (result.Rows.Count == 0)
                 {
                     ShowMessageBox("조회 결과가 없습니다.");
                     return;
                 }
 
-                foreach (DataRow row in temp.Rows)
+                foreach (DataRow row in result.Rows)
                 {
                     ListViewItem item = new ListViewItem(row[3].ToString().Trim());     // ParkNum
                     item.SubItems.Add(row[2].ToString().Trim());                        // 날짜
@@ -454,8 +453,7 @@ namespace DiscountParking
         #region 할인요청 -> 이벤트
         private void Discount_Requested(object sender, DiscountSucessEventArgs e)
         {
-            string colums = (string)listView1.SelectedItems[0].Tag;
-            string[] buffer = colums.Split('|');
+            string[] buffer = ((string)listView1.SelectedItems[0].Tag).Split('|');
 
             _RequestDiscountName = e.DiscountName.Trim();
             

@@ -117,84 +117,75 @@ namespace DiscountParking.Popup
             {
                 // Spaces are removed and a timestamp is appended for the worksheet name, e.g.
                 // "기간권등록내역_20160511093000".
-                string title2 = title.Replace(" ", "") + "_" + DateTime.Now.ToString("yyyyMMddHHmmss");
-                int dgDataGridColumnsCount = dgDataGrid.Columns.Count;
-                int dgDataGridRowsCount = dgDataGrid.Rows.Count;
+                string sheetName = title.Replace(" ", "") + "_" + DateTime.Now.ToString("yyyyMMddHHmmss");
                 int rowIndex = 0;
                 int colIndex = 0;
 
                 Workbook workBook = new Workbook();
-                Worksheet workSheet = new Worksheet(title2);
-                try
+                Worksheet workSheet = new Worksheet(sheetName);
+                // 컬럼타이틀 작성
+                foreach (DataGridViewColumn col in dgDataGrid.Columns)
                 {
-                    // 컬럼타이틀 작성
-                    foreach (DataGridViewColumn col in dgDataGrid.Columns)
+                    // Row 0 holds the header texts, so data rows start at index 1 because
+                    // rowIndex is incremented before each row.
+                    workSheet.Cells[rowIndex, colIndex] = new Cell(col.HeaderText);
+                    colIndex++;
+                }
+
+                // DataGrid 의 모든 row 의 cell 을 excel 의 cell 에 기록
+                foreach (DataGridViewRow row in dgDataGrid.Rows)
+                {
+                    rowIndex++;
+                    colIndex = 0;
+
+                    foreach (DataGridViewCell cell in row.Cells)
                     {
-                        // Row 0 holds the header texts, so data rows start at index 1 because
-                        // rowIndex is incremented before each row.
-                        workSheet.Cells[rowIndex, colIndex] = new Cell(col.HeaderText);
+                        // Empty values leave the cell unset, but colIndex still advances so
+                        // later values keep their column. A null Value would throw here, and
+                        // the catch below reports it in a message box.
+                        if (!cell.Value.ToString().Equals(""))
+                        {
+                            // DateTime values are written as fixed "yyyy-MM-dd HH:mm:ss" text,
+                            // so the sheet does not depend on the machine's date format.
+                            if (cell.Value is DateTime)
+                            {
+                                workSheet.Cells[rowIndex, colIndex] = new Cell(((DateTime)cell.Value).ToString("yyyy-MM-dd HH:mm:ss"));
+                            }
+                            else
+                            {
+                                workSheet.Cells[rowIndex, colIndex] = new Cell(cell.Value);
+                            }
+                        }
                         colIndex++;
                     }
-
-                    // DataGrid 의 모든 row 의 cell 을 excel 의 cell 에 기록
-                    foreach (DataGridViewRow row in dgDataGrid.Rows)
-                    {
-                        rowIndex++;
-                        colIndex = 0;
-
-                        foreach (DataGridViewCell cell in row.Cells)
-                        {
-                            // Empty values leave the cell unset, but colIndex still advances so
-                            // later values keep their column. A null Value would throw here, and
-                            // the outer handler reports it in a message box.
-                            if (!cell.Value.ToString().Equals(""))
-                            {
-                                // DateTime values are written as fixed "yyyy-MM-dd HH:mm:ss" text,
-                                // so the sheet does not depend on the machine's date format.
-                                if (cell.Value is DateTime)
-                                {
-                                    workSheet.Cells[rowIndex, colIndex] = new Cell(((DateTime)cell.Value).ToString("yyyy-MM-dd HH:mm:ss"));
-                                }
-                                else
-                                {
-                                    workSheet.Cells[rowIndex, colIndex] = new Cell(cell.Value);
-                                }
-                            }
-                            colIndex++;
-                        }
-                    }
-
-                    // When fewer than 100 data rows were written, blank cells are placed in
-                    // columns 0 to 2 on every other row up to row 100. With 3 data rows, rows 4,
-                    // 6, ..., 100 get blanks.
-                    if (rowIndex < 100)
-                    {
-                        for (int i = rowIndex; i < 100; i = (i + 2))
-                        {
-                            workSheet.Cells[i + 1, 0] = new Cell("");
-                            workSheet.Cells[i + 1, 1] = new Cell("");
-                            workSheet.Cells[i + 1, 2] = new Cell("");
-                        }
-                    }
-                    // colIndex is left at the cell count of the last row (0 if the grid has no
-                    // rows), so blanks go into rows 0 to 2 of every other column up to column 10.
-                    if (colIndex < 10)
-                    {
-                        for (int i = colIndex; i < 10; i = (i + 2))
-                        {
-                            workSheet.Cells[0, i + 1] = new Cell("");
-                            workSheet.Cells[1, i + 1] = new Cell("");
-                            workSheet.Cells[2, i + 1] = new Cell("");
-                        }
-                    }
-
-                    workBook.Worksheets.Add(workSheet);
-                    workBook.Save(filepath);
                 }
-                catch (Exception errException)
+
+                // When fewer than 100 data rows were written, blank cells are placed in
+                // columns 0 to 2 on every other row up to row 100. With 3 data rows, rows 4,
+                // 6, ..., 100 get blanks.
+                if (rowIndex < 100)
                 {
-                    throw errException;
+                    for (int i = rowIndex; i < 100; i = (i + 2))
+                    {
+                        workSheet.Cells[i + 1, 0] = new Cell("");
+                        workSheet.Cells[i + 1, 1] = new Cell("");
+                        workSheet.Cells[i + 1, 2] = new Cell("");
+                    }
                 }
+                // colIndex is left at the cell count of the last row (0 if the grid has no
+                // rows), so blanks go into rows 0 to 2 of every other column up to column 10.
+                if (colIndex < 10)
+                {
+                    for (int i = colIndex; i < 10; i = (i + 2))
+                    {
+                        workSheet.Cells[0, i + 1] = new Cell("");
+                        workSheet.Cells[1, i + 1] = new Cell("");
+                        workSheet.Cells[2, i + 1] = new Cell("");
+                    }
+                }
+
+                workBook.Worksheets.Add(workSheet);
+                workBook.Save(filepath);
             }
             catch (Exception errException)
             {

@@ -19,18 +19,18 @@ namespace DiscountParking.Tests
     /// 원격할인의 업무를 프로그램이 여는 그대로 (config.xml, timer_Start, 로그인 창, 버튼/메뉴 처리기) 시험합니다.
     /// 주차 서버 대역은 127.0.0.1:19001 에서 듣고, 시험마다 ParkingData.xml 로 데이터를 새로 읽습니다.
     /// </summary>
-    public class JobTests
+    public class frmMainTests
     {
         private const int Port = 19001;
         private static readonly string DataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParkingData.xml");
         private static readonly string ConfigFile = AppDomain.CurrentDomain.BaseDirectory + "\\" + "config.xml";
 
-        static JobTests()
+        static frmMainTests()
         {
             RemoteDiscountServer.Program.Start(Port, DataFile);
         }
 
-        public JobTests()
+        public frmMainTests()
         {
             RemoteParking.Load(DataFile);
         }
